@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using lorrevia.com.UCS.Central;
+using lorrevia.com.UCS.Common;
+using lorrevia.com.UCS.Resource;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace lorrevia.com.UCS.Tests
+{
+    /// <summary>
+    /// Runs a form modally and plays steps, one a tick, on the form on top, as a user would;
+    /// records the text of each message box it answers.
+    /// </summary>
+    internal static class Driver
+    {
+        public static List<string> Messages = new List<string>();
+
+        public static void Run(Form inForm, params Action<Form>[] inSteps)
+        {
+            Messages.Clear();
+            Queue<Action<Form>> tSteps = new Queue<Action<Form>>(inSteps);
+            bool tBusy = false;
+            using (Timer tTimer = new Timer { Interval = 150 })
+            {
+                tTimer.Tick += (s, e) =>
+                {
+                    Form tTop = Application.OpenForms.Cast<Form>().LastOrDefault(t => t.Visible);
+                    if (tBusy || tTop == null)
+                        return;
+                    // Out of steps, whatever is still open is closed; an unexpected box is recorded.
+                    Action<Form> tStep = tSteps.Count > 0 ? tSteps.Dequeue() : (tTop == inForm ? (t => t.Close()) : Answer(DialogResult.Cancel));
+                    tBusy = true;
+                    tTop.BeginInvoke((Action)(() =>
+                    {
+                        tBusy = false;
+                        try { tStep(tTop); }
+                        catch (Exception tException) { Messages.Add("step failed on " + tTop.Name + ": " + tException.Message); tTop.Close(); }
+                    }));
+                };
+                tTimer.Start();
+                inForm.ShowDialog();
+            }
+        }
+
+        /// <summary>Clicks a button of the form on top.</summary>
+        public static Action<Form> Click(string inName)
+        {
+            return t => ((Button)t.Controls.Find(inName, true).Single()).PerformClick();
+        }
+
+        /// <summary>Records the message box's text and presses its button of a result.</summary>
+        public static Action<Form> Answer(DialogResult inResult)
+        {
+            return t =>
+            {
+                Messages.Add((string)t.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(t));
+                Button[] tButtons = t.Controls.OfType<Button>().ToArray();
+                (tButtons.FirstOrDefault(b => b.DialogResult == inResult) ?? tButtons.First()).PerformClick();
+            };
+        }
+
+        /// <summary>Fills the download dialog and presses OK.</summary>
+        public static Action<Form> Login(string inUserCD, string inPassword, string inOwnerCD, string inNodeCD, string inPort = "80")
+        {
+            return t =>
+            {
+                FormSmartDownload tForm = (FormSmartDownload)t;
+                tForm.textBoxFQDN.Text = "localhost";
+                tForm.textBoxPort.Text = inPort;
+                tForm.textBoxUserCD.Text = inUserCD;
+                tForm.textBoxPassword.Text = inPassword;
+                tForm.textBoxOwnerCD.Text = inOwnerCD;
+                tForm.textBoxNodeCD.Text = inNodeCD;
+                Click("buttonOK")(t);
+            };
+        }
+
+        /// <summary>The text of a message as the program shows it.</summary>
+        public static string Text(int inMessageNo, string inParameter = "")
+        {
+            return string.Format(new UCSResource("UCSServiceControl").GetMessage(inMessageNo), inParameter);
+        }
+    }
+}
