@@ -9,8 +9,6 @@ using lorrevia.com.UCS.Common;
 using lorrevia.com.UCS.Resource;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace lorrevia.com.UCS.Tests
 {
     /// <summary>
@@ -21,8 +19,10 @@ namespace lorrevia.com.UCS.Tests
     {
         public static List<string> Messages = new List<string>();
 
-        public static void Run(Form inForm, params Action<Form>[] inSteps)
+        /// <summary>Returns whether the form closed by itself, before the steps ran out.</summary>
+        public static bool Run(Form inForm, params Action<Form>[] inSteps)
         {
+            bool tClosedBySteps = false;
             Messages.Clear();
             Queue<Action<Form>> tSteps = new Queue<Action<Form>>(inSteps);
             bool tBusy = false;
@@ -34,7 +34,7 @@ namespace lorrevia.com.UCS.Tests
                     if (tBusy || tTop == null)
                         return;
                     // Out of steps, whatever is still open is closed; an unexpected box is recorded.
-                    Action<Form> tStep = tSteps.Count > 0 ? tSteps.Dequeue() : (tTop == inForm ? (t => t.Close()) : Answer(DialogResult.Cancel));
+                    Action<Form> tStep = tSteps.Count > 0 ? tSteps.Dequeue() : (tTop == inForm ? (t => { tClosedBySteps = true; t.Close(); }) : Answer(DialogResult.Cancel));
                     tBusy = true;
                     tTop.BeginInvoke((Action)(() =>
                     {
@@ -46,6 +46,7 @@ namespace lorrevia.com.UCS.Tests
                 tTimer.Start();
                 inForm.ShowDialog();
             }
+            return tClosedBySteps == false;
         }
 
         /// <summary>Clicks a button of the form on top.</summary>

@@ -11,11 +11,11 @@ namespace lorrevia.com.UCS.Tests
     /// <summary>
     /// Job 4: the download dialog against the WebGate stand-in.
     /// </summary>
+    [Collection("WebGate")]
     public class FormSmartDownloadTests
     {
         private static FormSmartDownload NewDialog(string inOutputPath)
         {
-            Machine.StartWebGate();
             Machine.NewRoot();
             // The program's first form gives the dialog its message texts.
             new FormSmart(false).Dispose();

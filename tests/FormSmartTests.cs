@@ -8,6 +8,7 @@ namespace lorrevia.com.UCS.Tests
     /// <summary>
     /// Job 1: the smart install screen.
     /// </summary>
+    [Collection("WebGate")]
     public class FormSmartTests
     {
         [Fact]

@@ -1,7 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Net.Sockets;
 using lorrevia.com.UCS.Central;
 
 namespace lorrevia.com.UCS.Tests
@@ -11,22 +9,6 @@ namespace lorrevia.com.UCS.Tests
     /// </summary>
     internal static class Machine
     {
-        private static Process m_WebGate;
-
-        /// <summary>Starts the WebGate stand-in on port 80 of this machine, once for all tests.</summary>
-        public static void StartWebGate()
-        {
-            if (m_WebGate != null)
-                return;
-            m_WebGate = Process.Start(new ProcessStartInfo("python3", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/webgate.py"))) { UseShellExecute = false });
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => m_WebGate.Kill();
-            for (int tTry = 0; ; tTry++)
-            {
-                try { new TcpClient("localhost", 80).Close(); return; }
-                catch (SocketException) when (tTry < 50) { System.Threading.Thread.Sleep(100); }
-            }
-        }
-
         /// <summary>Makes a new root folder, set in INISystem.ini; with inCreate false it is only named.</summary>
         public static string NewRoot(bool inCreate = true)
         {
