@@ -61,8 +61,7 @@ namespace lorrevia.com.UCS.Tests
             return t =>
             {
                 Messages.Add((string)t.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(t));
-                Button[] tButtons = t.Controls.OfType<Button>().ToArray();
-                (tButtons.FirstOrDefault(b => b.DialogResult == inResult) ?? tButtons.First()).PerformClick();
+                t.Controls.OfType<Button>().Single(b => b.Text == inResult.ToString()).PerformClick();
             };
         }
 

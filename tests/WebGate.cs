@@ -26,8 +26,9 @@ namespace lorrevia.com.UCS.Tests
 
         public void Dispose()
         {
-            m_Process.Kill();
-            m_Process.WaitForExit();
+            // A stand-in started by hand before the tests is used and left running.
+            if (m_Process.HasExited == false)
+                m_Process.Kill();
         }
     }
 
