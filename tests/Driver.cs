@@ -66,12 +66,12 @@ namespace lorrevia.com.UCS.Tests
         }
 
         /// <summary>Fills the download dialog and presses OK.</summary>
-        public static Action<Form> Login(string inUserCD, string inPassword, string inOwnerCD, string inNodeCD, string inPort = "80")
+        public static Action<Form> Login(string inUserCD, string inPassword, string inOwnerCD, string inNodeCD, string inPort = "80", string inFQDN = "localhost")
         {
             return t =>
             {
                 FormSmartDownload tForm = (FormSmartDownload)t;
-                tForm.textBoxFQDN.Text = "localhost";
+                tForm.textBoxFQDN.Text = inFQDN;
                 tForm.textBoxPort.Text = inPort;
                 tForm.textBoxUserCD.Text = inUserCD;
                 tForm.textBoxPassword.Text = inPassword;

@@ -1,6 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using lorrevia.com.UCS.Common;
 using Xunit;
@@ -82,6 +87,58 @@ namespace lorrevia.com.UCS.Tests
             Assert.Equal(2, tLog.Length);
             Assert.EndsWith("ERROR 4105 NotFound(404)", tLog[0]);
             Assert.Matches("ERROR 410[12] ", tLog[1]);
+        }
+
+        /// <summary>
+        /// Job 5: what the proxy dialog saves is read back and used by the next download.
+        /// </summary>
+        [Fact]
+        public void ProxySettings_AreUsedByTheNextDownload_OnlyWhenOn()
+        {
+            // A forwarding proxy on this machine that records each request line it passes on.
+            TcpListener tListener = new TcpListener(IPAddress.Loopback, 0);
+            tListener.Start();
+            List<string> tForwarded = new List<string>();
+            Task.Run(() =>
+            {
+                while (true)
+                    using (TcpClient tClient = tListener.AcceptTcpClient())
+                    using (TcpClient tServer = new TcpClient("localhost", 80))
+                    {
+                        StreamReader tReader = new StreamReader(tClient.GetStream());
+                        StringBuilder tHead = new StringBuilder();
+                        for (string tLine = tReader.ReadLine(); tLine.Length > 0; tLine = tReader.ReadLine())
+                            tHead.Append(tLine + "\r\n");
+                        lock (tForwarded)
+                            tForwarded.Add(tHead.ToString().Split('\r')[0]);
+                        byte[] tBytes = Encoding.ASCII.GetBytes(tHead + "\r\n");
+                        tServer.GetStream().Write(tBytes, 0, tBytes.Length);
+                        tServer.GetStream().CopyTo(tClient.GetStream());
+                    }
+            });
+            string tPort = ((IPEndPoint)tListener.LocalEndpoint).Port.ToString();
+            (bool, string, string) tShown = default;
+            Action<Form> tSetProxy(bool inUse) => t =>
+            {
+                FormWebProxyInfo tForm = (FormWebProxyInfo)t;
+                tShown = (tForm.checkBoxUseProxy.Checked, tForm.textBoxAddress.Text, tForm.textBoxPort.Text);
+                tForm.checkBoxUseProxy.Checked = inUse;
+                tForm.textBoxAddress.Text = "localhost";
+                tForm.textBoxPort.Text = tPort;
+                tForm.AcceptButton.PerformClick();
+            };
+
+            // The center's name is known to the proxy alone.
+            Run(NewDialog(Path.GetTempFileName()), Click("buttonProxy"), tSetProxy(true),
+                Login("admin", "admin123", "OWNER1", "NODE1", "80", "center.webgate.test"), Answer(DialogResult.OK));
+            Assert.Equal(new[] { "GET http://center.webgate.test/webgate/download?owner=OWNER1&node=NODE1 HTTP/1.1" }, tForwarded);
+
+            FormSmartDownload tDialog = new FormSmartDownload(Path.GetTempFileName());
+            Run(tDialog, Click("buttonProxy"), tSetProxy(false), Login("admin", "admin123", "OWNER1", "NODE1"), Answer(DialogResult.OK));
+            Assert.Equal((true, "localhost", tPort), tShown);
+            Assert.Equal(DialogResult.OK, tDialog.DialogResult);
+            Assert.Single(tForwarded);
+            tListener.Stop();
         }
     }
 }
