@@ -9,13 +9,12 @@ namespace lorrevia.com.UCS.Tests
     /// </summary>
     internal static class Machine
     {
-        /// <summary>Makes a new root folder, set in INISystem.ini (with inCreate false it is only named), and no proxy.</summary>
+        /// <summary>Makes a new root folder, set in INISystem.ini (with inCreate false it is only named).</summary>
         public static string NewRoot(bool inCreate = true)
         {
             string tRoot = Path.Combine(Path.GetTempPath(), "ucs-test-" + Guid.NewGuid().ToString("N"));
             if (inCreate)
                 Directory.CreateDirectory(tRoot);
-            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "INIWebProxy.ini"));
             INISystem.UCSRootFolderPath = tRoot;
             INISystem.Save();
             Services();

@@ -1,18 +1,18 @@
-using System;
 using System.IO;
 using lorrevia.com.Bridge.Common;
+using lorrevia.com.UCS.Central;
 
 namespace lorrevia.com.UCS.Rest
 {
     /// <summary>
-    /// The proxy to the center, INIWebProxy.ini beside the program.
+    /// The proxy to the center, INIWebProxy.ini under the root folder.
     /// </summary>
     public class INIWebProxy
     {
         /// <summary>
         /// The settings file.
         /// </summary>
-        private INIFile m_INIFile = new INIFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "INIWebProxy.ini"));
+        private INIFile m_INIFile = new INIFile(Path.Combine(INISystem.UCSRootFolderPath, "INIWebProxy.ini"));
 
         /// <summary>
         /// Whether the proxy is used.
