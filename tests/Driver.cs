@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using lorrevia.com.UCS.Central;
 using lorrevia.com.UCS.Common;
 using lorrevia.com.UCS.Resource;
 using Xunit;

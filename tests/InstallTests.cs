@@ -61,6 +61,7 @@ namespace lorrevia.com.UCS.Tests
         public void SetDefaultWatch4WebAgent_WritesTheWebAgentDefaults()
         {
             string tRoot = Machine.NewRoot();
+            Machine.Write("INIAgentSRV.ini", "[AgentSRV]\nEnableIntelligence=1\n");
             Machine.Write("INIConditionSRV.ini", "[ConditionSRV]\nUseSMTP=1\nUseStatistics=1\nUseDBMonitor=1\nUsePhoneCall=1\n");
             Machine.Write("INIWatchSRV.ini", "[WatchSRV]\nTasks=Ping,Old\n");
             Machine.Write("Download.ini", "[Download]\nUsePing=0\nUseHttp=1\nUseTCPPort=1\n");
@@ -68,7 +69,7 @@ namespace lorrevia.com.UCS.Tests
             WebAgentCommon.SetDefaultWatch4WebAgent(new INIDownload(Path.Combine(tRoot, "Download.ini")));
 
             INIFile Read(string inName) => new INIFile(Path.Combine(tRoot, inName));
-            Assert.Equal("[AgentSRV]\r\nEnableWebAgent=1\r\nEnableIntelligence=0\r\n".Replace("\r\n", System.Environment.NewLine), File.ReadAllText(Path.Combine(tRoot, "INIAgentSRV.ini")));
+            Assert.Equal(("1", "0"), (Read("INIAgentSRV.ini").Read("AgentSRV", "EnableWebAgent"), Read("INIAgentSRV.ini").Read("AgentSRV", "EnableIntelligence")));
             Assert.All(new[] { "UseSMTP", "UseStatistics", "UseDBMonitor", "UsePhoneCall" },
                 t => Assert.Equal("0", Read("INIConditionSRV.ini").Read("ConditionSRV", t)));
             Assert.Equal("Http,TCPPort,TextLog,Service,Process,CPUBusy,Memory,DiskBusy,NetworkBusy,DiskSpace,SQLServer,PerformanceMonitor",
