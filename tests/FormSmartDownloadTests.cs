@@ -118,15 +118,14 @@ namespace lorrevia.com.UCS.Tests
             });
             string tPort = ((IPEndPoint)tListener.LocalEndpoint).Port.ToString();
             (bool, string, string) tShown = default;
-            Action<Form> tSetProxy(bool inUse) => t =>
+            Action<Form> tSetProxy(bool inUse) => On<FormWebProxyInfo>(tForm =>
             {
-                FormWebProxyInfo tForm = (FormWebProxyInfo)t;
                 tShown = (tForm.checkBoxUseProxy.Checked, tForm.textBoxAddress.Text, tForm.textBoxPort.Text);
                 tForm.checkBoxUseProxy.Checked = inUse;
                 tForm.textBoxAddress.Text = "localhost";
                 tForm.textBoxPort.Text = tPort;
                 tForm.AcceptButton.PerformClick();
-            };
+            });
 
             // The center's name is known to the proxy alone.
             Run(NewDialog(Path.GetTempFileName()), Click("buttonProxy"), tSetProxy(true),

@@ -17,7 +17,7 @@ namespace lorrevia.com.UCS.Tests
             Machine.NewRoot(false);
             FormSmart tForm = new FormSmart(true);
             bool[] tEnabled = null;
-            Run(tForm, Answer(DialogResult.OK), t => tEnabled = new[] { t.Controls["buttonSmartInstall"].Enabled, t.Controls["buttonChangeID"].Enabled });
+            Run(tForm, Answer(DialogResult.OK), On<FormSmart>(t => tEnabled = new[] { t.Controls["buttonSmartInstall"].Enabled, t.Controls["buttonChangeID"].Enabled }));
             Assert.Equal(new[] { Text(4401) }, Messages);
             Assert.Equal(new[] { true, false }, tEnabled);
 

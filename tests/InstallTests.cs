@@ -30,7 +30,7 @@ namespace lorrevia.com.UCS.Tests
 
             string tOwnerCD = null;
             Run(new FormSmart(false), Click("buttonChangeID"), Answer(DialogResult.OK),
-                t => tOwnerCD = ((FormSmartDownload)t).textBoxOwnerCD.Text);
+                On<FormSmartDownload>(t => tOwnerCD = t.textBoxOwnerCD.Text));
             Assert.Equal("OWNER1", tOwnerCD);
         }
 
