@@ -1,33 +1,17 @@
-using System.Text.RegularExpressions;
-
 namespace lorrevia.com.Bridge.Common
 {
     /// <summary>
     /// A node code: up to 32 letters, digits and _-
     /// </summary>
-    public static class Code_NodeCD
+    public class Code_NodeCD : CodeBase
     {
-        /// <summary>
-        /// Result of a check.
-        /// </summary>
-        public enum CheckResultCode
-        {
-            Normal, Empty, TooLong, InvalidChar
-        }
-
         /// <summary>
         /// Checks a code and hands back its normalized form.
         /// </summary>
         public static CheckResultCode Check(string inCode, out string outCode)
         {
             outCode = inCode.Trim();
-            if (outCode.Length == 0)
-                return CheckResultCode.Empty;
-            if (outCode.Length > 32)
-                return CheckResultCode.TooLong;
-            if (Regex.IsMatch(outCode, "^[0-9A-Za-z_-]+$") == false)
-                return CheckResultCode.InvalidChar;
-            return CheckResultCode.Normal;
+            return CheckCode(outCode, 32, "^[0-9A-Za-z_-]+$");
         }
     }
 }
