@@ -231,8 +231,10 @@ namespace lorrevia.com.UCS.Common
             // UCSInstalled and LB4Installed read for the rest of Install.
             FormSmartDownload tForm = new FormSmartDownload(tDownloadFilePath);
             // The dialog sets FQDN and Port only on its OK path. SaveINIAgentENV reads them at the
-            // end of Install.
-            if (tForm.ShowDialog(this) == DialogResult.Cancel)
+            // end of Install; they stay readable after Dispose.
+            DialogResult tResult = tForm.ShowDialog(this);
+            tForm.Dispose();
+            if (tResult == DialogResult.Cancel)
                 return false;
 
 
@@ -616,7 +618,7 @@ namespace lorrevia.com.UCS.Common
             if (tStringBuilder.Length != 0)
             {
                 // The list holds installed services that are not Running and control processes
-                // found more than once, one item per line.
+                // running besides this one, one item per line.
                 this.ErrorMessage(4402, tStringBuilder.ToString());
 
                 return false;
@@ -677,8 +679,7 @@ namespace lorrevia.com.UCS.Common
         private void doCheckProcess(StringBuilder inStringBuilder,
             string inProcessName)
         {
-            // A name is listed only when two or more processes carry it. Exactly one matching
-            // process passes the check.
+            // A name is listed when a process other than this program itself carries it.
             Process[] tProcess = null;
             try
             {
@@ -687,7 +688,8 @@ namespace lorrevia.com.UCS.Common
                     Process.GetProcessesByName(inProcessName);
 
                 // 該当するプロセスが実行されている場合
-                if (tProcess.Length > 1)
+                int tCurrentID = Process.GetCurrentProcess().Id;
+                if (Array.Exists(tProcess, tItem => tItem.Id != tCurrentID))
                 {
                     // 名称を保持
                     inStringBuilder.Append(inProcessName);

@@ -458,6 +458,7 @@ namespace lorrevia.com.UCS.Common
                 FormWebProxyInfo tFormProxy = new FormWebProxyInfo();
 
                 tFormProxy.ShowDialog(this);
+                tFormProxy.Dispose();
 
             }
             catch (Exception inException)

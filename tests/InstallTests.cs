@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using lorrevia.com.Bridge.Common;
@@ -37,21 +38,25 @@ namespace lorrevia.com.UCS.Tests
         [Fact]
         public void SmartInstall_RefusesBadDownloads_BlockingServices_AndInstalledMachines()
         {
-            Machine.NewRoot();
+            // The other product's control program, running once.
+            string tOther = Path.Combine(Machine.NewRoot(), "LB4ServiceControl");
+            File.Copy("/bin/sleep", tOther);
+            Process tProcess = null;
             FormSmart tForm = new FormSmart(false);
             Run(tForm,
                 Click("buttonSmartInstall"), Answer(DialogResult.OK), Login("admin", "admin123", "OWNER1", "OLDFILE"), Answer(DialogResult.OK), Answer(DialogResult.OK),
                 Click("buttonSmartInstall"), Answer(DialogResult.OK), Login("admin", "admin123", "OWNER1", "SERVER"), Answer(DialogResult.OK), Answer(DialogResult.OK),
                 Click("buttonSmartInstall"), Answer(DialogResult.OK), Login("admin", "admin123", "OWNER1", "SMART"), Answer(DialogResult.OK), Answer(DialogResult.OK),
                 Click("buttonSmartInstall"), Answer(DialogResult.OK), Login("admin", "admin123", "UNIVERSE", "NODE1"), Answer(DialogResult.OK), Answer(DialogResult.OK),
-                t => Machine.Services("UCSLeadingSRV Running", "UCSWatchSRV Stopped"),
+                t => { Machine.Services("UCSLeadingSRV Running", "UCSWatchSRV Stopped"); tProcess = Process.Start(tOther, "60"); },
                 Click("buttonSmartInstall"), Answer(DialogResult.OK), Answer(DialogResult.OK),
                 t => Machine.InstallAgent("OWNER1", "101", "1001"),
                 Click("buttonSmartInstall"), Answer(DialogResult.OK));
+            tProcess.Kill();
 
             Assert.Equal(new[] { Text(4201), Text(4202), Text(4203), Text(4205) },
                 new[] { Messages[2], Messages[5], Messages[8], Messages[11] });
-            Assert.Equal(Text(4402, "UCSWatchSRV(Service)\n").Replace("\n", System.Environment.NewLine), Messages[13]);
+            Assert.Equal(Text(4402, "UCSWatchSRV(Service)\nLB4ServiceControl(Process)\n").Replace("\n", System.Environment.NewLine), Messages[13]);
             Assert.Equal(Text(4303), Messages[14]);
             Assert.Equal(15, Messages.Count);
             Assert.False(File.Exists(Path.Combine(INISystem.UCSRootFolderPath, "INIWatchSRV.ini")));
