@@ -174,9 +174,9 @@ namespace lorrevia.com.UCS.Common
 						new TextWriter(
 						OutputPath, FileShare.None, FileMode.Create, Encoding.UTF8))
 					{
-						foreach (string newLine in tLines)
+						foreach (string tLine in tLines)
 						{
-							tTextWriter.Write(newLine);
+							tTextWriter.Write(tLine);
 						}
 					}
 

@@ -24,10 +24,10 @@ namespace lorrevia.com.UCS.Common
         }
         private static void doAgentSRV()
         {
-            INIAgentSRV inINIAgentSRV = new INIAgentSRV();
-            inINIAgentSRV.EnableWebAgent = true;
-            inINIAgentSRV.EnableIntelligence = false;
-            inINIAgentSRV.Save();
+            INIAgentSRV tINIAgentSRV = new INIAgentSRV();
+            tINIAgentSRV.EnableWebAgent = true;
+            tINIAgentSRV.EnableIntelligence = false;
+            tINIAgentSRV.Save();
         }
         private static void doConditionSRV()
         {
@@ -41,31 +41,31 @@ namespace lorrevia.com.UCS.Common
         }
         private static void doWatchSRV(INIDownload inINIDownload)
         {
-            INIWatchSRV inINIWatchSRV = new INIWatchSRV();
+            INIWatchSRV tINIWatchSRV = new INIWatchSRV();
             // Drop every existing task first so the list holds only the web-agent and standard
             // checks added below, not leftovers from an earlier setup.
-            inINIWatchSRV.INIWatchTasks.Clear();
+            tINIWatchSRV.INIWatchTasks.Clear();
 
             // WebAgent Watch
-            WTCPing.SetConfigFromINIDownload(inINIWatchSRV, inINIDownload.UsePing);
-            WTCHttp.SetConfigFromINIDownload(inINIWatchSRV, inINIDownload.UseHttp);
-            WTCTCPPort.SetConfigFromINIDownload(inINIWatchSRV, inINIDownload.UseTCPPort);
+            WTCPing.SetConfigFromINIDownload(tINIWatchSRV, inINIDownload.UsePing);
+            WTCHttp.SetConfigFromINIDownload(tINIWatchSRV, inINIDownload.UseHttp);
+            WTCTCPPort.SetConfigFromINIDownload(tINIWatchSRV, inINIDownload.UseTCPPort);
 
             // Standard Watch
-            WTCTextLog.Install(inINIWatchSRV);
-            WTCService.Install(inINIWatchSRV);
-            WTCProcess.Install(inINIWatchSRV);
-            WTCCPUBusy.Install(inINIWatchSRV);
-            WTCMemory.Install(inINIWatchSRV);
-            WTCDiskBusy.Install(inINIWatchSRV);
-            WTCNetworkBusy.Install(inINIWatchSRV);
-            WTCDiskSpace.Install(inINIWatchSRV);
-            WTCSQLServer.Install(inINIWatchSRV);
-            WTCPerformanceMonitor.Install(inINIWatchSRV);
+            WTCTextLog.Install(tINIWatchSRV);
+            WTCService.Install(tINIWatchSRV);
+            WTCProcess.Install(tINIWatchSRV);
+            WTCCPUBusy.Install(tINIWatchSRV);
+            WTCMemory.Install(tINIWatchSRV);
+            WTCDiskBusy.Install(tINIWatchSRV);
+            WTCNetworkBusy.Install(tINIWatchSRV);
+            WTCDiskSpace.Install(tINIWatchSRV);
+            WTCSQLServer.Install(tINIWatchSRV);
+            WTCPerformanceMonitor.Install(tINIWatchSRV);
 
             // Save only after all Install calls so the file is written once with the complete task
             // list.
-            inINIWatchSRV.Save();
+            tINIWatchSRV.Save();
 
             //イベントログウォッチの設定
             INIWatchSRV_EventLog.EnableEventLogWatch = true;
