@@ -58,7 +58,7 @@ namespace lorrevia.com.UCS.Common
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FormSmart";
-            this.Shown += new System.EventHandler(this.FormSmartInstall_Shown);
+            this.Shown += new System.EventHandler(this.FormSmart_Shown);
             this.ResumeLayout(false);
 
         }

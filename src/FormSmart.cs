@@ -77,7 +77,7 @@ namespace lorrevia.com.UCS.Common
         /// <param name="e">
         /// イベントデータが格納されているEventArgs。
         /// </param>
-        private void FormSmartInstall_Shown(object sender, EventArgs e)
+        private void FormSmart_Shown(object sender, EventArgs e)
         {
             // Whatever the install mode, exactly one of the two buttons ends up enabled, chosen by
             // doCheckInstall. A machine is offered either a new install or an ID change, never

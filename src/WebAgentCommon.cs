@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 using lorrevia.com.UCS.Agent;
 using lorrevia.com.UCS.Check;
 using lorrevia.com.UCS.Central;
