@@ -11,7 +11,7 @@ using static lorrevia.com.UCS.Tests.Driver;
 namespace lorrevia.com.UCS.Tests
 {
     /// <summary>
-    /// Job 3: change ID, by branch.
+    /// Change ID, by branch.
     /// </summary>
     [Collection("WebGate")]
     public class ChangeIDTests

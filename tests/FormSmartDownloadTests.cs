@@ -14,7 +14,7 @@ using static lorrevia.com.UCS.Tests.Driver;
 namespace lorrevia.com.UCS.Tests
 {
     /// <summary>
-    /// Job 4: the download dialog against the WebGate stand-in.
+    /// The download dialog against the WebGate stand-in.
     /// </summary>
     [Collection("WebGate")]
     public class FormSmartDownloadTests
@@ -90,7 +90,7 @@ namespace lorrevia.com.UCS.Tests
         }
 
         /// <summary>
-        /// Job 5: what the proxy dialog saves is read back and used by the next download.
+        /// What the proxy dialog saves is read back and used by the next download.
         /// </summary>
         [Fact]
         public void ProxySettings_AreUsedByTheNextDownload_OnlyWhenOn()

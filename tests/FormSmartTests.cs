@@ -6,7 +6,7 @@ using static lorrevia.com.UCS.Tests.Driver;
 namespace lorrevia.com.UCS.Tests
 {
     /// <summary>
-    /// Job 1: the smart install screen.
+    /// The smart install screen.
     /// </summary>
     [Collection("WebGate")]
     public class FormSmartTests

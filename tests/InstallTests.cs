@@ -12,7 +12,7 @@ using static lorrevia.com.UCS.Tests.Driver;
 namespace lorrevia.com.UCS.Tests
 {
     /// <summary>
-    /// Job 2: smart install; job 6: the web agent's defaults.
+    /// Smart install, and the web agent's defaults.
     /// </summary>
     [Collection("WebGate")]
     public class InstallTests
