@@ -741,19 +741,17 @@ namespace lorrevia.com.UCS.Common
         /// </summary>
         private void doRemoveUCSFolder()
         {
+            // Every subfolder of the pool folder is deleted except the one named after the
+            // current owner code. Names are compared without case, so a folder "ABC" survives
+            // for owner code "abc". Install calls this after SaveINIAgentENV, so the owner
+            // code is read after that save.
+            DirectoryInfo[] tInfos = new DirectoryInfo(INISystem.PoolFolderPath).GetDirectories();
+            foreach (DirectoryInfo tInfo in tInfos)
             {
-                // Every subfolder of the pool folder is deleted except the one named after the
-                // current owner code. Names are compared without case, so a folder "ABC" survives
-                // for owner code "abc". Install calls this after SaveINIAgentENV, so the owner
-                // code is read after that save.
-                DirectoryInfo[] tInfos = new DirectoryInfo(INISystem.PoolFolderPath).GetDirectories();
-                foreach (DirectoryInfo tInfo in tInfos)
+                //ファイルとフォルダを削除
+                if (tInfo.Name.ToLower() != INIAgentENV.OwnerCD.ToLower())
                 {
-                    //ファイルとフォルダを削除
-                    if (tInfo.Name.ToLower() != INIAgentENV.OwnerCD.ToLower())
-                    {
-                        FileControl.DeleteFolder(tInfo);
-                    }
+                    FileControl.DeleteFolder(tInfo);
                 }
             }
         }
